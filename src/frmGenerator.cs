@@ -179,11 +179,10 @@ namespace quaraLix
 						Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(Application.StartupPath + @"\template\OPCClient_CS_2005", strPath);
 						// CopyDirectory also brings Form1.cs.xsl into the project, so it is
 						// deleted from the copy. The transform below still reads it from the
-						// template folder. Paths differ only in "template"/"Template", which
-						// Windows treats as the same.
+						// template folder.
 						File.Delete(strPath + "\\Form1.cs.xsl");
 						GenFile(doc,
-                            Application.StartupPath + @"\Template\OPCClient_CS_2005\Form1.cs.xsl",
+                            Application.StartupPath + @"\template\OPCClient_CS_2005\Form1.cs.xsl",
 							strPath + "\\Form1.cs");
 						strProjectFile = "OPCClient_CS_2005.csproj";
 					}
@@ -192,7 +191,7 @@ namespace quaraLix
 						Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(Application.StartupPath + @"\template\OPCClient_CS_2010Exp", strPath);
 						File.Delete(strPath + "\\Form1.cs.xsl");
 						GenFile(doc,
-							Application.StartupPath + @"\Template\OPCClient_CS_2010Exp\Form1.cs.xsl",
+							Application.StartupPath + @"\template\OPCClient_CS_2010Exp\Form1.cs.xsl",
 							strPath + "\\Form1.cs");
 						strProjectFile = "OPCClient.csproj";
 					}
@@ -208,7 +207,7 @@ namespace quaraLix
 						Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(Application.StartupPath + @"\template\OPCClient_VB_2005", strPath);
                         File.Delete(strPath + "\\Form1.vb.xsl");
 						GenFile(doc,
-							Application.StartupPath + @"\Template\OPCClient_VB_2005\Form1.vb.xsl",
+							Application.StartupPath + @"\template\OPCClient_VB_2005\Form1.vb.xsl",
 							strPath + "\\Form1.vb");
 						strProjectFile = "OPCClient_VB_2005.vbproj";
 					}
@@ -217,7 +216,7 @@ namespace quaraLix
                         Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(Application.StartupPath + @"\template\OPCClient_VB_6", strPath);
                         File.Delete(strPath + "\\Form1.frm.xsl");
 						GenFile(doc,
-							Application.StartupPath + @"\Template\OPCClient_VB_6\Form1.frm.xsl",
+							Application.StartupPath + @"\template\OPCClient_VB_6\Form1.frm.xsl",
 							strPath + "\\Form1.frm");
 						strProjectFile = "Project1.vbp";
 					}
@@ -694,9 +693,7 @@ namespace quaraLix
 		}
 		private void GenProjectName()
 		{
-			// "hh" is the 12-hour clock, so names made twelve hours apart on the same day are
-			// equal and lead to the "already exists" prompt.
-			edProject.Text = "OPCClient_" + System.DateTime.Now.ToString("yyyyMMdd-hhmm");
+			edProject.Text = "OPCClient_" + System.DateTime.Now.ToString("yyyyMMdd-HHmm");
 		}
 		#endregion
 	}

@@ -7,6 +7,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 
+// The type library identity that the generated Visual Basic 6 project references.
+[assembly: System.Runtime.InteropServices.Guid("5D3C1E2B-7A64-4F0E-B1C9-2A8E6F4D3B10")]
+
 namespace ufOPCClientToolkitLib
 {
 	public class OPCServerInfo

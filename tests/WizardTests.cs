@@ -1,5 +1,7 @@
 using System;
+using System.CodeDom.Compiler;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -29,13 +31,12 @@ public class WizardTests
 		form.GetType().GetMethod(strHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
 	}
 
-	static void ShowStep2(params string[] astrSelected)
+	static void ChooseServer1(params string[] astrSelected)
 	{
 		Program.m_frmOPCItems.m_strHost = "";
 		Program.m_frmOPCItems.m_clsidOPCServer = Server1;
 		Program.m_frmOPCItems.m_iVersion = 2;
 		Program.m_frmOPCItems.m_lstSelectedItems = new List<string>(astrSelected);
-		Program.m_frmOPCItems.Show();
 	}
 
 	[Fact]
@@ -57,7 +58,8 @@ public class WizardTests
 	[Fact]
 	public void Step2ListsTheServersItemsAndKeepsTheCheckedOnesInOrder()
 	{
-		ShowStep2("Channel1.Running");
+		ChooseServer1("Channel1.Running");
+		Program.m_frmOPCItems.Show();
 		CheckedListBox clbItems = Field<CheckedListBox>(Program.m_frmOPCItems, "clbItems");
 		Assert.Equal(new object[] { "Channel1.Temperature", "Channel1.Pressure", "Channel1.Running" }, clbItems.Items.Cast<object>());
 		Assert.Equal(new object[] { "Channel1.Running" }, clbItems.CheckedItems.Cast<object>());
@@ -92,5 +94,65 @@ public class WizardTests
 			manual = f as CfrmShortManual ?? manual;
 		Assert.NotNull(manual);
 		manual.Close();
+	}
+
+	[Fact]
+	public void FinishWritesTheProjectOfEachLanguageAndTool()
+	{
+		string[,] aBranches = {
+			{ "rbCSharp", "rbVS2005", "rbSync", "OPCClient_CS_2005.csproj", "Form1.cs" },
+			{ "rbCSharp", "rbVS2010Exp", "rbAsync", "OPCClient.csproj", "Form1.cs" },
+			{ "rbVB", "rbVS2005", "rbAsync", "OPCClient_VB_2005.vbproj", "Form1.vb" },
+			{ "rbVB", "rbVS6", "rbSync", "Project1.vbp", "Form1.frm" },
+			{ "rbCPP", "rbVS6", "rbSync", "OPCClient_VC_6.dsw", null } };
+		for (int i = 0; i < aBranches.GetLength(0); i++)
+		{
+			ChooseServer1("Channel1.Running", "Channel1.Temperature");
+			frmGenerator step4 = new frmGenerator();
+			for (int j = 0; j < 3; j++)
+				Field<RadioButton>(step4, aBranches[i, j]).Checked = true;
+			string strName = "Test_" + Guid.NewGuid().ToString("N");
+			Field<TextBox>(step4, "edProject").Text = strName;
+			Click(step4, "btnNext_Click");
+			string strPath = Path.Combine(Path.Combine(Application.StartupPath, "Projects"), strName);
+			Assert.True(File.Exists(Path.Combine(strPath, aBranches[i, 3])), aBranches[i, 3]);
+			if (aBranches[i, 4] == null)
+				continue;
+			string strForm1 = Path.Combine(strPath, aBranches[i, 4]);
+			string s = File.ReadAllText(strForm1);
+			Assert.Contains(Server1.ToString("B"), s);
+			Assert.InRange(s.IndexOf("Channel1.Running"), 0, s.IndexOf("Channel1.Temperature"));
+			Assert.Contains(aBranches[i, 2] == "rbSync" ? "Read" : "Subscribe", s);
+			Assert.DoesNotContain(aBranches[i, 2] == "rbSync" ? "Subscribe" : "Read", s);
+			if (strForm1.EndsWith(".cs"))
+				AssertClientShowsValues(strForm1);
+		}
+	}
+
+	/// <summary>
+	/// Builds the generated C# client against the toolkit and checks what its Form1 lists.
+	/// </summary>
+	static void AssertClientShowsValues(string strForm1)
+	{
+		CompilerParameters options = new CompilerParameters(new[] { "System.dll", "System.Windows.Forms.dll",
+			typeof(ufOPCClientToolkitLib.OPCClient).Assembly.Location });
+		options.GenerateInMemory = true;
+		CompilerResults results = new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromFile(options, strForm1);
+		Assert.Empty(results.Errors);
+		Form form1 = (Form)Activator.CreateInstance(results.CompiledAssembly.GetType("Form1"));
+		Assert.Equal(new object[] { "Channel1.Running = True", "Channel1.Temperature = 21.5" }, ((ListBox)form1.Controls[0]).Items.Cast<object>());
+	}
+
+	[Fact]
+	public void EachLanguageEnablesJustTheToolsItSupports()
+	{
+		frmGenerator step4 = Program.m_frmGenerator;
+		string[] astrTools = { "rbVS6", "rbVSNET", "rbVS2005", "rbVS2010Exp" };
+		string[,] aExpected = { { "rbCPP", "True False False False" }, { "rbVB", "True False True False" }, { "rbCSharp", "False False True True" } };
+		for (int i = 0; i < aExpected.GetLength(0); i++)
+		{
+			Field<RadioButton>(step4, aExpected[i, 0]).Checked = true;
+			Assert.Equal(aExpected[i, 1], string.Join(" ", astrTools.Select(t => Field<RadioButton>(step4, t).Enabled.ToString()).ToArray()));
+		}
 	}
 }
