@@ -93,8 +93,7 @@ namespace quaraLix
 		{
 			try
 			{
-				CfrmShortManual a = new CfrmShortManual();
-				a.Show();
+				new CfrmShortManual().Show();
 			}
 			catch(Exception ee)
 			{
@@ -229,7 +228,7 @@ namespace quaraLix
 				{
 					// C++ uses one fixed template for all three tools and runs no transform, so
 					// the selected items and the sync/async choice do not change its output.
-					if ((rbVS2005.Checked || rbVSNET.Checked || rbVS6.Checked))
+					if (rbVS2005.Checked || rbVSNET.Checked || rbVS6.Checked)
 					{
 						Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(Application.StartupPath + @"\template\OPCClient_VC_6", strPath);
 						strProjectFile = "OPCClient_VC_6.dsw";
